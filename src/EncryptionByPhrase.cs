@@ -7,11 +7,11 @@ public static class EncryptionByPhrase
     public static string Encrypt(string content, string phraseKey)
     {
         char[] keyFile = phraseKey.ToCharArray();
-        int currentKey_ = keyFile.Length - 1;
+        int currentKey_ = keyFile.Length;
         char[] result = new char[content.Length * 2];
         for (int i = 0; i < content.Length; i++)
         {
-            currentKey_ -= i;
+            currentKey_--;
             if (currentKey_ < 0)
             {
                 currentKey_ = keyFile.Length - 1;
@@ -24,11 +24,11 @@ public static class EncryptionByPhrase
     public static string Decrypt(string content, string phraseKey)
     {
         char[] keyFile = phraseKey.ToCharArray();
-        int currentKey_ = keyFile.Length - 1;
+        int currentKey_ = keyFile.Length;
         char[] result = new char[content.Length/2];
         for (int i = 0; i < content.Length/2; i++)
         {
-            currentKey_ -= i;
+            currentKey_--;
             if (currentKey_ < 0)
             {
                 currentKey_ = keyFile.Length - 1;

@@ -19,4 +19,12 @@ public class EncryptionByPhraseTests
     {
         Assert.Equal("Hid", EncryptionByPhrase.Decrypt(Cipher, "a1"));
     }
+
+    [Fact]
+    public void KeyStepsThroughThePhraseAndStartsAgain()
+    {
+        string half = EncryptionByPhrase.Encrypt("AA", "ab");
+        Assert.Equal(half + half, EncryptionByPhrase.Encrypt("AAAA", "ab"));
+        Assert.Equal("AAAA", EncryptionByPhrase.Decrypt(half + half, "ab"));
+    }
 }
