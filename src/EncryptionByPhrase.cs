@@ -66,7 +66,7 @@ public static class EncryptionByPhrase
     }
     private static void DecryptFunction(int indexF, char cF, char cCase, char cK, char[] result)
     {
-        int sum = (ushort)(cF^keyXor);
+        int sum = cF^keyXor;
         switch ((char)(cCase^keyXor))
         {
             case '1':
