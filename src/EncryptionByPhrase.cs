@@ -76,7 +76,6 @@ public static class EncryptionByPhrase
                 sum += endC_ + 1;
                 break;
         }
-        int newSum = sum - cK - beginC_;
-        result[indexF] = (char)newSum;
+        result[indexF] = (char)(sum - cK - beginC_);
     }
 }
